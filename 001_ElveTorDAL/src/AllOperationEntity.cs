@@ -1,0 +1,7 @@
+namespace ElveTor.ENTITY
+{
+    public class AllOperationEntity
+    {
+        public string Flag, UserName, Password, Fname, RefferalId, Email, Mobile, id, Amount, Image, OrderId, LevelCount;
+    }
+}
