@@ -1,3 +1,4 @@
+using System;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -7,33 +8,22 @@ namespace ElveTor.SQLHELPER
     {
         public static int ExecuteNonQuery(string connectionString, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
         {
-            using (SqlConnection oConnection = new SqlConnection(connectionString))
-            {
-                return CreateCommand(oConnection, commandType, commandText, commandParameters).ExecuteNonQuery();
-            }
+            using SqlConnection oConnection = new SqlConnection(connectionString);
+            return CreateCommand(oConnection, commandType, commandText, commandParameters).ExecuteNonQuery();
         }
 
         public static DataSet ExecuteDataset(string connectionString, CommandType commandType, string commandText, params SqlParameter[] commandParameters)
         {
-            using (SqlConnection oConnection = new SqlConnection(connectionString))
-            {
-                DataSet oDataSet = new DataSet();
-                new SqlDataAdapter(CreateCommand(oConnection, commandType, commandText, commandParameters)).Fill(oDataSet);
-                return oDataSet;
-            }
+            using SqlConnection oConnection = new SqlConnection(connectionString);
+            DataSet oDataSet = new DataSet();
+            new SqlDataAdapter(CreateCommand(oConnection, commandType, commandText, commandParameters)).Fill(oDataSet);
+            return oDataSet;
         }
 
         private static SqlCommand CreateCommand(SqlConnection oConnection, CommandType commandType, string commandText, SqlParameter[] commandParameters)
         {
-            SqlCommand oCommand = new SqlCommand(commandText, oConnection);
-            oCommand.CommandType = commandType;
-            foreach (SqlParameter oParameter in commandParameters)
-            {
-                if (oParameter != null)
-                {
-                    oCommand.Parameters.Add(oParameter);
-                }
-            }
+            SqlCommand oCommand = new SqlCommand(commandText, oConnection) { CommandType = commandType };
+            oCommand.Parameters.AddRange(Array.FindAll(commandParameters, oParameter => oParameter != null));
             oConnection.Open();
             return oCommand;
         }
