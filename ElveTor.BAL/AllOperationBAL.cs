@@ -15,29 +15,29 @@ namespace ElveTor.BAL
         /// </summary>
         AllOperationDal oAllOperationDal = new AllOperationDal();
 
-        public int InsertDetailsBAL(AllOperationEntity oLoginRegBal)
+        public int InsertDetailsBAL(AllOperationEntity oAllOperationEntity)
         {
-            return oAllOperationDal.InsertDetailsDAL(oLoginRegBal);
+            return oAllOperationDal.InsertDetailsDAL(oAllOperationEntity);
         }
 
-        public DataSet InsertDetailsWithDSBAL(AllOperationEntity oLoginRegBal)
+        public DataSet InsertDetailsWithDSBAL(AllOperationEntity oAllOperationEntity)
         {
-            return oAllOperationDal.InsertDetailsWithDSDAL(oLoginRegBal);
+            return oAllOperationDal.InsertDetailsWithDSDAL(oAllOperationEntity);
         }
 
-        public int RechargeWalletBAL(AllOperationEntity oLoginRegBal)
+        public int RechargeWalletBAL(AllOperationEntity oAllOperationEntity)
         {
-            return oAllOperationDal.RechargeWalletDAL(oLoginRegBal);
+            return oAllOperationDal.RechargeWalletDAL(oAllOperationEntity);
         }
 
-        public DataSet GetMemberDetailsBAL(AllOperationEntity oLoginRegBal)
+        public DataSet GetMemberDetailsBAL(AllOperationEntity oAllOperationEntity)
         {
-            return oAllOperationDal.GetMemberDetailsDAL(oLoginRegBal);
+            return oAllOperationDal.GetMemberDetailsDAL(oAllOperationEntity);
         }
 
-        public DataSet GetMemberLoginDetailsBAL(AllOperationEntity oLoginRegBal)
+        public DataSet GetMemberLoginDetailsBAL(AllOperationEntity oAllOperationEntity)
         {
-            return oAllOperationDal.GetMemberLoginDetailsDAL(oLoginRegBal);
+            return oAllOperationDal.GetMemberLoginDetailsDAL(oAllOperationEntity);
         }
     }
 }
